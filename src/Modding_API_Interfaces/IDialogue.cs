@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace WusModApi
+{
+    public interface IDialogue
+    {
+        void ShowDialogue(Sprite avatar, string name, string dialogText, float delay, bool avatarOnLeft, string audioName, float extraDisplayTime);
+    }
+}
